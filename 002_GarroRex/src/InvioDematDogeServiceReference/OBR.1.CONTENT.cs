@@ -1,0 +1,80 @@
+namespace GarroRex.InvioDematDogeServiceReference
+{
+    using System.Xml.Serialization;
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:hl7-org:v2xml", TypeName="OBR.1.CONTENT")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class OBR1CONTENT
+    {
+        
+        private string itemField;
+        
+        private string typeField;
+        
+        private string longNameField;
+        
+        private string valueField;
+
+        public OBR1CONTENT()
+        {
+            this.itemField = "237";
+            this.typeField = "SI";
+            this.longNameField = "Set ID - OBR";
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Item
+        {
+            get
+            {
+                return this.itemField;
+            }
+            set
+            {
+                this.itemField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Type
+        {
+            get
+            {
+                return this.typeField;
+            }
+            set
+            {
+                this.typeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string LongName
+        {
+            get
+            {
+                return this.longNameField;
+            }
+            set
+            {
+                this.longNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value
+        {
+            get
+            {
+                return this.valueField;
+            }
+            set
+            {
+                this.valueField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,65 @@
+namespace GarroRex.InvioDematDogeServiceReference
+{
+    using System.Xml.Serialization;
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:hl7-org:v2xml", TypeName="TCC.3.CONTENT")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class TCC3CONTENT : SPS
+    {
+        
+        private string itemField;
+        
+        private string typeField;
+        
+        private string longNameField;
+
+        public TCC3CONTENT()
+        {
+            this.itemField = "249";
+            this.typeField = "SPS";
+            this.longNameField = "Specimen Source";
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Item
+        {
+            get
+            {
+                return this.itemField;
+            }
+            set
+            {
+                this.itemField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Type
+        {
+            get
+            {
+                return this.typeField;
+            }
+            set
+            {
+                this.typeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string LongName
+        {
+            get
+            {
+                return this.longNameField;
+            }
+            set
+            {
+                this.longNameField = value;
+            }
+        }
+    }
+}
