@@ -40,8 +40,7 @@ namespace GarroRex {
             response = SendSoapMessage(soapMessage, "http://visualizzaprescritto.wsdl.dem.sanita.finanze.it/VisualizzaPrescritto", Url, SoapVersion.Soap11,
                                        Timeout,null,
                                        null, x509Certificate, null, "DEMAT_VISALIZZA_PRESCRITTO");
-            // Unlike the send path, only the word "timeout" is matched here, not "timed out".
-            if (response.ToLower().Contains("timeout"))
+            if (response.ToLower().Contains("timeout") || response.ToLower().Contains("timed out"))
             {
                 throw new Exception("timeout");
             }

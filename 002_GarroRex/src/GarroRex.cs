@@ -293,9 +293,8 @@ namespace GarroRex
                             notifyMessage = string.Empty;
 
                             // A date that cannot be parsed leaves dataInserimento at
-                            // DateTime.MinValue without an error. The pattern uses "hh", a 12-hour
-                            // field, so a stamp such as "2020-01-01 15:00:00" does not parse.
-                            _ = DateTime.TryParseExact(invioPrescrittoRicevuta.dataInserimento, "yyyy-MM-dd hh:mm:ss",
+                            // DateTime.MinValue without an error.
+                            _ = DateTime.TryParseExact(invioPrescrittoRicevuta.dataInserimento, "yyyy-MM-dd HH:mm:ss",
                                 null, System.Globalization.DateTimeStyles.None, out dataInserimento);
 
                             xmlInternalResponse = MilleUtils.GetXmlInternalResponseEx(
@@ -352,7 +351,7 @@ namespace GarroRex
                             }
                         }
                         internalMessage = notifyMessage;
-                        _ = DateTime.TryParseExact(invioPrescrittoRicevuta.dataInserimento, "yyyy-MM-dd hh:mm:ss",
+                        _ = DateTime.TryParseExact(invioPrescrittoRicevuta.dataInserimento, "yyyy-MM-dd HH:mm:ss",
                             null, System.Globalization.DateTimeStyles.None, out dataInserimento);
 
                         xmlInternalResponse = MilleUtils.GetXmlInternalResponseEx(
@@ -388,11 +387,8 @@ namespace GarroRex
                         {
                             foreach (var err in invioPrescrittoRicevuta.ElencoErroriRicette)
                             {
-                                // The separator test looks at notifyMessage, which is always set
-                                // above, so every entry after the first empty one starts with a
-                                // line break.
                                 internalMessage1111 = internalMessage1111
-                                    + (string.IsNullOrEmpty(notifyMessage) ? "" : "\r\n")
+                                    + (string.IsNullOrEmpty(internalMessage1111) ? "" : "\r\n")
                                     + err.codEsito + " - " + err.esito;
                             }
                         }
@@ -411,7 +407,7 @@ namespace GarroRex
                             foreach (var err in invioPrescrittoRicevuta.ElencoErroriRicette)
                             {
                                 internalMessage7999 = internalMessage7999
-                                    + (string.IsNullOrEmpty(notifyMessage) ? "" : "\r\n")
+                                    + (string.IsNullOrEmpty(internalMessage7999) ? "" : "\r\n")
                                     + err.codEsito + " - " + err.esito;
                             }
                         }
@@ -847,7 +843,7 @@ namespace GarroRex
                             foreach (var err in invioPrescrittoRicettaBiancaRicevuta.erroreRicetta)
                             {
                                 internalMessage1111 = internalMessage1111
-                                    + (string.IsNullOrEmpty(notifyMessage) ? "" : "\r\n")
+                                    + (string.IsNullOrEmpty(internalMessage1111) ? "" : "\r\n")
                                     + err.codEsito + " - " + err.esito;
                             }
                         }
@@ -866,7 +862,7 @@ namespace GarroRex
                             foreach (var err in invioPrescrittoRicettaBiancaRicevuta.erroreRicetta)
                             {
                                 internalMessage7999 = internalMessage7999
-                                    + (string.IsNullOrEmpty(notifyMessage) ? "" : "\r\n")
+                                    + (string.IsNullOrEmpty(internalMessage7999) ? "" : "\r\n")
                                     + err.codEsito + " - " + err.esito;
                             }
                         }
@@ -1096,7 +1092,7 @@ namespace GarroRex
             // "<elen:Richiesta xmlns=…", and the closing "</Richiesta" becomes "</elen:Richiesta".
             // The replacement is textual, so any inner text that repeats the same first-tag string
             // is rewritten too.
-            var firstTag = stringaPresc.Substring(0, stringaPresc.IndexOf(">"));
+            var firstTag = stringaPresc.Substring(0, stringaPresc.IndexOfAny(new[] { ' ', '>' }));
 
             stringaPresc = stringaPresc.Replace(firstTag, "<elen:" + firstTag.Substring(1));
             stringaPresc = stringaPresc.Replace("/" + firstTag.Substring(1), "/elen:" + firstTag.Substring(1));

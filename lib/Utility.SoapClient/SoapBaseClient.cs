@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Web.Services.Protocols;
 using System.Xml;
 
 namespace Utility.SoapClient
@@ -144,7 +145,7 @@ namespace Utility.SoapClient
             {
                 Tools.ThrowIfSoapFault(response);
             }
-            catch (SoapClientException ex)
+            catch (Exception ex)
             {
                 log?.Invoke(ex.Message, ex);
                 throw;
@@ -175,8 +176,8 @@ namespace Utility.SoapClient
     public static class Tools
     {
         /// <summary>
-        /// Il primo elemento del soap:Body della risposta; un SOAP fault diventa
-        /// SoapClientException.
+        /// Il primo elemento del soap:Body della risposta; un SOAP fault diventa un'eccezione
+        /// (ThrowIfSoapFault).
         /// </summary>
         public static string GetSoapBody(string soapResponse)
         {
@@ -186,14 +187,21 @@ namespace Utility.SoapClient
             return document.DocumentElement.SelectSingleNode("*[local-name()='Body']/*").OuterXml;
         }
 
+        /// <summary>
+        /// Un SOAP fault con un codice di errore del servizio (ERR_...) diventa
+        /// SoapClientException, ogni altro fault SoapException con il suo dettaglio.
+        /// </summary>
         internal static void ThrowIfSoapFault(XmlDocument response)
         {
             var fault = response.SelectSingleNode("//*[local-name()='Body']/*[local-name()='Fault']");
             if (fault != null)
             {
                 var code = fault.SelectSingleNode("*[local-name()='faultcode']")?.InnerText ?? string.Empty;
-                throw new SoapClientException(code.Substring(code.IndexOf(':') + 1),
-                    fault.SelectSingleNode("*[local-name()='faultstring']")?.InnerText);
+                code = code.Substring(code.IndexOf(':') + 1);
+                var message = fault.SelectSingleNode("*[local-name()='faultstring']")?.InnerText;
+                if (code.StartsWith("ERR_"))
+                    throw new SoapClientException(code, message);
+                throw new SoapException(message, new XmlQualifiedName(code), null, fault.SelectSingleNode("*[local-name()='detail']"));
             }
         }
     }
