@@ -20,8 +20,9 @@ namespace GarroRex.Stubs
 {
     /// <summary>
     /// Le sei operazioni: verifica l'asserzione (ERR_00043 assente, ERR_00044 audience diversa
-    /// dall'URL chiamato, "Utente non valido" per un soggetto che non è un utente noto), legge la richiesta con i tipi del progetto, decifra pincode e codice
-    /// fiscale dell'assistito, controlla i campi obbligatori e tiene le ricette in memoria.
+    /// dall'URL chiamato, "Utente non valido" per un soggetto che non è un utente noto), legge la
+    /// richiesta con i tipi del progetto, decifra pincode e codice fiscale dell'assistito, controlla
+    /// i campi obbligatori e tiene le ricette in memoria.
     /// </summary>
     internal sealed class ServizioRicette
     {

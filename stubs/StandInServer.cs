@@ -21,7 +21,6 @@ namespace GarroRex.Stubs
     public class StandInServer : IDisposable
     {
         internal const string NsSoap = "http://schemas.xmlsoap.org/soap/envelope/";
-        private const int MassimoCorpo = 1 << 20;
 
         private readonly HttpListener listener = new HttpListener();
         private readonly Dictionary<string, Func<XmlDocument, string, string>> operazioni;
@@ -135,21 +134,15 @@ namespace GarroRex.Stubs
 
         private static XmlDocument LeggiEnvelope(HttpListenerRequest richiesta)
         {
-            var buffer = new MemoryStream();
-            var blocco = new byte[8192];
-            int letti;
-            while ((letti = richiesta.InputStream.Read(blocco, 0, blocco.Length)) > 0)
+            string testo;
+            using (var lettore = new StreamReader(richiesta.InputStream, Encoding.UTF8))
             {
-                if (buffer.Length + letti > MassimoCorpo)
-                {
-                    throw new ErroreSoap("Client", "Richiesta troppo grande");
-                }
-                buffer.Write(blocco, 0, letti);
+                testo = lettore.ReadToEnd();
             }
             var documento = new XmlDocument { XmlResolver = null };
             try
             {
-                documento.LoadXml(Encoding.UTF8.GetString(buffer.ToArray()));
+                documento.LoadXml(testo);
             }
             catch (XmlException e)
             {

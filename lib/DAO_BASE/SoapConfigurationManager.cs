@@ -44,7 +44,12 @@ namespace DAO_BASE
             if (string.IsNullOrEmpty(file))
                 return null;
             var path = ManagerProxy.getInstance().CertManager.FindFile(ManagerProxy.LocalPath(file), codiceRegione, configurazioneCustom ? codiceAslCaricato : null);
-            return path == null ? null : new X509Certificate2(path, Setting(registryId + "_password_certificato_client", codiceRegione));
+            if (path == null)
+            {
+                log?.Invoke("Certificato client " + file + " non trovato", null);
+                return null;
+            }
+            return new X509Certificate2(path, Setting(registryId + "_password_certificato_client", codiceRegione));
         }
 
         /// <summary>
