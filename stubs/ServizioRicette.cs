@@ -89,7 +89,7 @@ namespace GarroRex.Stubs
             var ricevuta = new InvioPrescrittoRicevuta { codEsitoInserimento = errori.Esito };
             if (errori.Count == 0)
             {
-                var ricetta = Registra(false, richiesta.cfMedico1, richiesta.codiceAss);
+                var ricetta = Registra(false, richiesta.cfMedico1, richiesta.codiceAss, richiesta.codRegione);
                 ricevuta.nre = ricetta.Numero;
                 ricevuta.codAutenticazione = ricetta.CodAutenticazione;
                 ricevuta.dataInserimento = ricetta.DataInserimento;
@@ -147,7 +147,7 @@ namespace GarroRex.Stubs
             var ricevuta = new InvioPrescrittoRicettaBiancaRicevuta { codEsitoInserimento = errori.Esito };
             if (errori.Count == 0)
             {
-                var ricetta = Registra(true, richiesta.cfMedico, cfAssistito);
+                var ricetta = Registra(true, richiesta.cfMedico, cfAssistito, null);
                 ricevuta.nrbe = ricetta.Numero;
                 ricevuta.codAutenticazione = ricetta.CodAutenticazione;
                 ricevuta.dataInserimento = ricetta.DataInserimento;
@@ -285,13 +285,13 @@ namespace GarroRex.Stubs
             }
         }
 
-        private Ricetta Registra(bool bianca, string cfMedico, string cfAssistito)
+        private Ricetta Registra(bool bianca, string cfMedico, string cfAssistito, string codRegione)
         {
             lock (blocco)
             {
                 var ricetta = new Ricetta
                 {
-                    Numero = bianca ? "RB" + (++contatoreNrbe).ToString("D13") : "050A" + (++contatoreNre).ToString("D11"),
+                    Numero = bianca ? "RB" + (++contatoreNrbe).ToString("D13") : codRegione.Trim() + "A" + (++contatoreNre).ToString("D11"),
                     Bianca = bianca,
                     CfMedico = cfMedico.Trim(),
                     CfAssistito = cfAssistito?.Trim(),

@@ -10,15 +10,16 @@ namespace GarroRex.Tests
     [Collection("stand-in")]
     public class PrivatePrescriptionTests
     {
-        private static ServerResponseStatusType Send(string xml, out string xmlInternalResponse, out string notifyMessage, string password = "Password1!")
+        private static ServerResponseStatusType Send(string xml, out string xmlInternalResponse, out string notifyMessage, string password = "Password1!",
+            string regione = REGIONE)
         {
             return GarroRex.CallPrescriptionServiceNoSSN(xml, SelrivoPrescriptionType.DispReg0, null, Medico(password),
-                CF_MEDICO, CF_MEDICO, CF_MEDICO, REGIONE, ASL, null, out _, out xmlInternalResponse, out notifyMessage, out _);
+                CF_MEDICO, CF_MEDICO, CF_MEDICO, regione, ASL, null, out _, out xmlInternalResponse, out notifyMessage, out _);
         }
 
-        private static string View(string nrbe)
+        private static string View(string nrbe, string regione = REGIONE)
         {
-            return GarroRex.CallVisualizationServiceNoSSN(nrbe, Medico(), CF_MEDICO, CF_MEDICO, CF_MEDICO, CF_ASSISTITO, REGIONE, ASL, null, null, null, null);
+            return GarroRex.CallVisualizationServiceNoSSN(nrbe, Medico(), CF_MEDICO, CF_MEDICO, CF_MEDICO, CF_ASSISTITO, regione, ASL, null, null, null, null);
         }
 
         private static ServerResponseStatusType Cancel(string nrbe, out string xmlInternalResponse)
@@ -66,6 +67,15 @@ namespace GarroRex.Tests
             Assert.StartsWith("Password SAR Selrivo errate", notifyMessage);
 
             Assert.Equal(ServerResponseStatusType.NOTSENT, Cancel("RB9999999999999", out _));
+        }
+
+        [Fact]
+        public void TransportFailuresGiveTheCallersMessages()
+        {
+            Assert.Equal(SelrivoMessage.MSG_SERV_NON_RAGG_TIMEOUT, View("RB0000000000001", "097"));
+
+            Assert.Equal(ServerResponseStatusType.NOTSENT, Send(Prescription("ricetta-bianca.xml"), out _, out string notifyMessage, regione: "096"));
+            Assert.Equal(SelrivoMessage.MSG_INTERNAL_SERVER_ERROR, notifyMessage);
         }
 
         [Fact]

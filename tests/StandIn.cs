@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Xml;
 using Eu.Teltaza.MilleCommons.Beans.Beans;
 using GarroRex.Stubs;
@@ -12,7 +14,9 @@ namespace GarroRex.Tests
 {
     /// <summary>
     /// The stand-ins on a free port, with config/mw_gate.xml pointed at it; region 099 sends to a
-    /// port where nothing listens, region 098 views with a 1 s timeout.
+    /// port where nothing listens, region 098 views with a 1 s timeout; a faulty server that never
+    /// answers region 097's private views (1 s timeout) and answers region 096's assertion requests
+    /// with HTTP 500 and an HTML page.
     /// </summary>
     public class StandIn : IDisposable
     {
@@ -22,6 +26,7 @@ namespace GarroRex.Tests
         public const string ASL = "112";
 
         private readonly StandInServer server;
+        private readonly HttpListener faulty = new HttpListener();
 
         public StandIn()
         {
@@ -31,6 +36,13 @@ namespace GarroRex.Tests
                 @"127\.0\.0\.1:\d+", "127.0.0.1:" + Port));
             AddSetting(settings, "SELRIVO_url_invia_demat", "099", "http://127.0.0.1:" + FreePort() + "/demInvioPrescritto");
             AddSetting(settings, "SELRIVO_timeout_visualizza_demat", "098", "1000");
+            var faultyUrl = "http://127.0.0.1:" + FreePort() + "/";
+            AddSetting(settings, "SELRIVO_url_visua_demat_non_ssn", "097", faultyUrl + "silent");
+            AddSetting(settings, "SELRIVO_timeout_visualizza_demat_non_ssn", "097", "1000");
+            AddSetting(settings, "DOGE_url_asserzione", "096", faultyUrl + "asserzioni");
+            faulty.Prefixes.Add(faultyUrl);
+            faulty.Start();
+            Task.Run(() => AnswerFaulty());
             settings.Save(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "mw_gate.xml"));
             server = new StandInServer(Port, AppDomain.CurrentDomain.BaseDirectory);
             server.Start();
@@ -71,6 +83,22 @@ namespace GarroRex.Tests
         public void Dispose()
         {
             server.Dispose();
+            faulty.Close();
+        }
+
+        private void AnswerFaulty()
+        {
+            while (faulty.IsListening)
+            {
+                var context = faulty.GetContext();
+                if (context.Request.Url.AbsolutePath == "/silent")
+                    continue;
+                var page = Encoding.UTF8.GetBytes("<html><body><h1>500 Internal Server Error</h1></body></html>");
+                context.Response.StatusCode = 500;
+                context.Response.ContentType = "text/html";
+                context.Response.OutputStream.Write(page, 0, page.Length);
+                context.Response.Close();
+            }
         }
 
         private static void AddSetting(XmlDocument settings, string key, string regione, string value)

@@ -40,7 +40,8 @@ namespace GarroRex {
             response = SendSoapMessage(soapMessage, "http://visualizzaprescritto.wsdl.dem.sanita.finanze.it/VisualizzaPrescritto", Url, SoapVersion.Soap11,
                                        Timeout,null,
                                        null, x509Certificate, null, "DEMAT_VISALIZZA_PRESCRITTO");
-            if (response.ToLower().Contains("timeout") || response.ToLower().Contains("timed out"))
+            // Unlike the send path, only the word "timeout" is matched here, not "timed out".
+            if (response.ToLower().Contains("timeout"))
             {
                 throw new Exception("timeout");
             }

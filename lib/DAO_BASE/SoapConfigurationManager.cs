@@ -39,17 +39,17 @@ namespace DAO_BASE
 
         public static X509Certificate2 GetX509Certificate(string registryId, string name, LogExFunction log, bool configurazioneCustom)
         {
-            var codiceRegione = configurazioneCustom ? codiceRegioneCaricato : null;
-            var file = string.IsNullOrEmpty(name) ? Setting(registryId + "_certificato_client", codiceRegione) : name;
+            var file = Setting(registryId + "_certificato_client", codiceRegioneCaricato);
             if (string.IsNullOrEmpty(file))
                 return null;
-            var path = ManagerProxy.getInstance().CertManager.FindFile(ManagerProxy.LocalPath(file), codiceRegione, configurazioneCustom ? codiceAslCaricato : null);
+            var path = ManagerProxy.getInstance().CertManager.FindFile(ManagerProxy.LocalPath(file),
+                configurazioneCustom ? codiceRegioneCaricato : null, configurazioneCustom ? codiceAslCaricato : null);
             if (path == null)
             {
                 log?.Invoke("Certificato client " + file + " non trovato", null);
                 return null;
             }
-            return new X509Certificate2(path, Setting(registryId + "_password_certificato_client", codiceRegione));
+            return new X509Certificate2(path, Setting(registryId + "_password_certificato_client", codiceRegioneCaricato));
         }
 
         /// <summary>
@@ -85,15 +85,7 @@ namespace DAO_BASE
             var response = client.SendSoapMessage(envelope, "urn:garrorex:asserzione/RichiestaAsserzione", Setting(registryId + "_url_asserzione", codiceRegione),
                 SoapVersion.Soap11, 10000, null, null, GetX509Certificate(registryId, "", delegateLog, custom), null, "SAML");
 
-            var document = new XmlDocument();
-            try
-            {
-                document.LoadXml(response);
-            }
-            catch (XmlException)
-            {
-                throw new System.Exception(response);
-            }
+            var document = Tools.LoadResponse(response);
             Tools.ThrowIfSoapFault(document);
             var nsmgr = new XmlNamespaceManager(document.NameTable);
             nsmgr.AddNamespace("saml2", SAML_NAMESPACE);

@@ -49,7 +49,8 @@ namespace Utility.SoapClient
 
         /// <summary>
         /// Invia l'envelope. Restituisce il corpo della risposta (anche di un HTTP 500 con un SOAP
-        /// fault); se il trasporto fallisce restituisce il testo dell'errore.
+        /// fault); se il trasporto fallisce, o un errore HTTP non porta un envelope, restituisce il
+        /// testo dell'errore ("timeout: ..." se il tempo è scaduto).
         /// </summary>
         public string SendSoapMessage(string soapEnvelope, string soapAction, string url, SoapVersion version, int timeoutMs,
             NetworkCredential credentials, WebHeaderCollection headers,
@@ -57,8 +58,10 @@ namespace Utility.SoapClient
         {
             var xmlRequest = new XmlDocument();
             xmlRequest.LoadXml(soapEnvelope);
+            foreach (XmlNode password in xmlRequest.SelectNodes("//*[local-name()='Password']"))
+                password.InnerText = "***";
             TraceExtension.TraceExtension.XmlRequest = xmlRequest;
-            LogHelper.DelegateLogFileFunction?.Invoke(logLabel, soapEnvelope);
+            LogHelper.DelegateLogFileFunction?.Invoke(logLabel, xmlRequest.OuterXml);
 
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = "POST";
@@ -66,10 +69,6 @@ namespace Utility.SoapClient
             request.Headers.Add("SOAPAction", "\"" + soapAction + "\"");
             request.Timeout = timeoutMs;
             request.ReadWriteTimeout = timeoutMs;
-            if (headers != null)
-                request.Headers.Add(headers);
-            if (credentials != null)
-                request.Credentials = credentials;
             if (!string.IsNullOrEmpty(ProxyServer))
             {
                 var proxy = new WebProxy(ProxyServer, true);
@@ -99,14 +98,28 @@ namespace Utility.SoapClient
             catch (WebException ex) when (ex.Response != null)
             {
                 response = ReadBody(ex.Response);
+                if (!IsSoapEnvelope(response))
+                    response = ex.Message;
             }
             catch (WebException ex)
             {
                 LogHelper.DelegateLogFunction?.Invoke(logLabel, ex);
-                response = ex.Status == WebExceptionStatus.Timeout ? ex.Message : "Impossibile contattare il server " + url + ": " + ex.Message;
+                response = ex.Status == WebExceptionStatus.Timeout ? "timeout: " + ex.Message : "Impossibile contattare il server " + url + ": " + ex.Message;
             }
             LogHelper.DelegateLogFileFunction?.Invoke(logLabel, response);
             return response;
+        }
+
+        private static bool IsSoapEnvelope(string text)
+        {
+            try
+            {
+                return Tools.LoadResponse(text).DocumentElement.LocalName == "Envelope";
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         private static string ReadBody(WebResponse webResponse)
@@ -181,10 +194,27 @@ namespace Utility.SoapClient
         /// </summary>
         public static string GetSoapBody(string soapResponse)
         {
-            var document = new XmlDocument();
-            document.LoadXml(soapResponse);
+            var document = LoadResponse(soapResponse);
             ThrowIfSoapFault(document);
             return document.DocumentElement.SelectSingleNode("*[local-name()='Body']/*").OuterXml;
+        }
+
+        /// <summary>
+        /// La risposta come documento XML; un testo che non è XML (l'errore del trasporto) diventa
+        /// un'eccezione con quel testo.
+        /// </summary>
+        internal static XmlDocument LoadResponse(string response)
+        {
+            var document = new XmlDocument();
+            try
+            {
+                document.LoadXml(response);
+            }
+            catch (XmlException)
+            {
+                throw new Exception(response);
+            }
+            return document;
         }
 
         /// <summary>
