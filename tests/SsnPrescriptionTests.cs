@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Xml;
 using Eu.Teltaza.MilleCommons.Beans;
 using Eu.Teltaza.MilleCommons.Beans.ReturnTypes;
@@ -124,16 +122,7 @@ namespace GarroRex.Tests
         [Fact]
         public void ViewThatTimesOutShowsTheTimeoutMessage()
         {
-            var silent = new TcpListener(IPAddress.Loopback, FreePort());
-            silent.Start();
-            try
-            {
-                Assert.Equal(SelrivoMessage.MSG_SERV_NON_RAGG_TIMEOUT, View("050A00000000001", "098", "http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/demVisualizzaPrescritto"));
-            }
-            finally
-            {
-                silent.Stop();
-            }
+            Assert.Equal(SelrivoMessage.MSG_SERV_NON_RAGG_TIMEOUT, View("050A00000000001", "098", standIn.FaultyUrl + "silent"));
         }
 
         [Fact]

@@ -36,11 +36,11 @@ namespace GarroRex.Tests
                 @"127\.0\.0\.1:\d+", "127.0.0.1:" + Port));
             AddSetting(settings, "SELRIVO_url_invia_demat", "099", "http://127.0.0.1:" + FreePort() + "/demInvioPrescritto");
             AddSetting(settings, "SELRIVO_timeout_visualizza_demat", "098", "1000");
-            var faultyUrl = "http://127.0.0.1:" + FreePort() + "/";
-            AddSetting(settings, "SELRIVO_url_visua_demat_non_ssn", "097", faultyUrl + "silent");
+            FaultyUrl = "http://127.0.0.1:" + FreePort() + "/";
+            AddSetting(settings, "SELRIVO_url_visua_demat_non_ssn", "097", FaultyUrl + "silent");
             AddSetting(settings, "SELRIVO_timeout_visualizza_demat_non_ssn", "097", "1000");
-            AddSetting(settings, "DOGE_url_asserzione", "096", faultyUrl + "asserzioni");
-            faulty.Prefixes.Add(faultyUrl);
+            AddSetting(settings, "DOGE_url_asserzione", "096", FaultyUrl + "asserzioni");
+            faulty.Prefixes.Add(FaultyUrl);
             faulty.Start();
             Task.Run(() => AnswerFaulty());
             settings.Save(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "mw_gate.xml"));
@@ -49,6 +49,9 @@ namespace GarroRex.Tests
         }
 
         public int Port { get; }
+
+        /// <summary>The faulty server; its path "silent" never answers.</summary>
+        public string FaultyUrl { get; }
 
         public string Url(string path)
         {
