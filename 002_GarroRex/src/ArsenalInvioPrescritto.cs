@@ -18,6 +18,8 @@ namespace GarroRex
     public class ArsenalInvioPrescritto : SoapBaseClient
     {
         private static readonly ILog Logger = LogManager.GetLogger(typeof(ArsenalInvioPrescritto));
+        // This serializer constructor is not cached by the framework, so the instance is kept.
+        private static XmlSerializer invioPrescrittoRichiestaSerializer;
 
         public string Assertion;
         public string Url;
@@ -114,7 +116,7 @@ namespace GarroRex
             builder.Append("<soap:Body>");
             // descrTestoLiberoNoteType is registered as an extra type. That is what makes the
             // serializer emit xsi:type on the affected elements, which are stripped below.
-            var serializer = new XmlSerializer(
+            var serializer = invioPrescrittoRichiestaSerializer ??= new XmlSerializer(
                                         typeof(InvioPrescrittoRichiesta),
                                             null,
                                                 new Type[] { typeof(descrTestoLiberoNoteType) },

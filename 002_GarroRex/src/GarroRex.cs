@@ -41,6 +41,8 @@ namespace GarroRex
         private static readonly string ID_CREDENZIALI = "SELRIVO";
         private static readonly string ID_REGISTRY = "DOGE";
         private static readonly string PRESCRIPTION_ROOT_ELEMENT = "//InvioPrescrittoRichiesta";
+        // Serializers built with a root attribute are not cached by the framework, so they are kept.
+        private static XmlSerializer invioRicettaBiancaSerializer, annullaRicettaBiancaSerializer, visualizzaRicettaBiancaSerializer;
 
         /// <summary>
         /// Metodo che effettua le chiamate a SOGEI per l'invio delle prescrizioni
@@ -821,7 +823,7 @@ namespace GarroRex
                 requestRootAttr.ElementName = "InvioPrescrittoRicettaBiancaRicevuta";
                 requestRootAttr.Namespace = "http://invioprescrittoricettabiancaricevuta.xsd.dem.sanita.finanze.it";
                 requestRootAttr.IsNullable = true;
-                var requestSerializer = new XmlSerializer(typeof(InvioPrescrittoRicettaBiancaRicevuta), requestRootAttr);
+                var requestSerializer = invioRicettaBiancaSerializer ??= new XmlSerializer(typeof(InvioPrescrittoRicettaBiancaRicevuta), requestRootAttr);
 
                 using (var sr = new StringReader(Tools.GetSoapBody(response)))
                 {
@@ -1498,7 +1500,7 @@ namespace GarroRex
                 requestRootAttr.ElementName = "AnnullaPrescrittoRicettaBiancaRicevuta";
                 requestRootAttr.Namespace = "http://annullaprescrittoricettabiancaricevuta.xsd.dem.sanita.finanze.it";
                 requestRootAttr.IsNullable = true;
-                var requestSerializer = new XmlSerializer(typeof(AnnullaPrescrittoRicettaBiancaRicevuta), requestRootAttr);
+                var requestSerializer = annullaRicettaBiancaSerializer ??= new XmlSerializer(typeof(AnnullaPrescrittoRicettaBiancaRicevuta), requestRootAttr);
 
                 using (var sr = new StringReader(Tools.GetSoapBody(response)))
                 {
@@ -1829,9 +1831,10 @@ namespace GarroRex
                 SendToLog(TraceExtension.TraceExtension.XmlRequest, "SendLogger", ex, cfTitolareAssistito, codiceRegioneForLoadConfiguration);
                 // These checks are independent ifs, so the last matching phrase wins. For example,
                 // a text containing both "unauthorized" and "timeout" shows the timeout message.
-                // If nothing matches, the text returned is empty.
+                // If nothing matches, the exception's own text is returned.
                 if (ex.Message != null)
                 {
+                    message = ex.Message;
                     if (ex.Message.ToLower().Contains("rejected by policy"))
                     {
                         message = SelrivoMessage.MSG_SERV_AUTHENTICATION_ERROR;
@@ -2015,7 +2018,7 @@ namespace GarroRex
                 requestRootAttr.ElementName = "VisualizzaPrescrittoRicettaBiancaRicevuta";
                 requestRootAttr.Namespace = "http://visualizzaprescrittoricettabiancaricevuta.xsd.dem.sanita.finanze.it";
                 requestRootAttr.IsNullable = true;
-                var requestSerializer = new XmlSerializer(typeof(VisualizzaPrescrittoRicettaBiancaRicevuta), requestRootAttr);
+                var requestSerializer = visualizzaRicettaBiancaSerializer ??= new XmlSerializer(typeof(VisualizzaPrescrittoRicettaBiancaRicevuta), requestRootAttr);
 
                 using (var sr = new StringReader(Tools.GetSoapBody(response)))
                 {
@@ -2127,6 +2130,7 @@ namespace GarroRex
                 // public-health visualization.
                 if (ex.Message != null)
                 {
+                    message = ex.Message;
                     if (ex.Message.ToLower().Contains("rejected by policy"))
                     {
                         message = SelrivoMessage.MSG_SERV_AUTHENTICATION_ERROR;
