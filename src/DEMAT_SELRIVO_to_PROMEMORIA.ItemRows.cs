@@ -6,25 +6,23 @@ using System.Xml.Xsl.Runtime;
 public static partial class DEMAT_SELRIVO_to_PROMEMORIA
 {
   /// <summary>
-  /// Emits one bordered table row per item element found two levels below context, then calls q
-  /// once after all rows. s writes into the first cell before it closes, and r writes into the row
-  /// after the second cell, so both rely on output being positioned inside those elements when they
-  /// are called.
+  /// Emits one bordered table row per item element found two levels below context, then calls
+  /// FillerRow once after all rows. NoteBlock writes into the first cell before it closes, and
+  /// ExemptionCell writes into the row after the second cell, so both rely on output being
+  /// positioned inside those elements when they are called.
   /// </summary>
-  private static void p(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator intestazionePrescrizione, XPathNavigator tipo_impegnativa, XPathNavigator esenzione)
+  private static void ItemRows(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator intestazionePrescrizione, XPathNavigator tipo_impegnativa, XPathNavigator esenzione)
   {
     XmlQueryOutput output = runtime.Output;
     ElementContentIterator pipeSourceIterator = default(ElementContentIterator);
-    XmlQueryRuntime pipeRuntime = runtime;
     // hasPipe only looks at the first matching child of context. When that child is missing, the
     // empty string is tested, so the result is "false".
     pipeSourceIterator.Create(context, runtime.GetAtomizedName(27), runtime.GetAtomizedName(1));
     // The flag is stored as the text "true" or "false", not as a boolean. Callees must compare its
     // string value.
-    XPathNavigator hasPipe = pipeRuntime.TextRtfConstruction((XsltFunctions.Contains((!pipeSourceIterator.MoveNext() ? "" : pipeSourceIterator.Current.Value), "|") ? "true" : "false"), @"file:///c:/My_Projects_GIT/millecommons/Eu.Teltaza.MilleCommons.Utility/Sources/DEMAT_SELRIVO_to_PROMEMORIA.xsl");
+    XPathNavigator hasPipe = runtime.TextRtfConstruction((XsltFunctions.Contains((!pipeSourceIterator.MoveNext() ? "" : pipeSourceIterator.Current.Value), "|") ? "true" : "false"), @"file:///c:/My_Projects_GIT/millecommons/Eu.Teltaza.MilleCommons.Utility/Sources/DEMAT_SELRIVO_to_PROMEMORIA.xsl");
     ElementContentIterator countGroupIterator = default(ElementContentIterator);
     NodeKindContentIterator countElementIterator = default(NodeKindContentIterator);
-    XmlQueryRuntime countRuntime = runtime;
     // The count takes every element child of every group, whatever its name. The row loop below
     // visits only children with name 22, so the two numbers can differ if a group has other
     // elements.
@@ -38,11 +36,11 @@ public static partial class DEMAT_SELRIVO_to_PROMEMORIA
         ++count;
       }
     }
-    XPathNavigator rowCount = countRuntime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(count)), @"file:///c:/My_Projects_GIT/millecommons/Eu.Teltaza.MilleCommons.Utility/Sources/DEMAT_SELRIVO_to_PROMEMORIA.xsl");
+    XPathNavigator rowCount = runtime.TextRtfConstruction(XsltConvert.ToString(XsltConvert.ToDouble(count)), @"file:///c:/My_Projects_GIT/millecommons/Eu.Teltaza.MilleCommons.Utility/Sources/DEMAT_SELRIVO_to_PROMEMORIA.xsl");
     // Filler height is (8 - rows) * 22.7 and gets the unit "pt". This matches the fixed 22.7pt row
     // height below, so rows plus filler take the height of eight rows. For example, 3 rows give 5
     // * 22.7 = 113.5pt. With more than 8 rows the value becomes negative. With 8 rows it is "0pt".
-    XPathNavigator fillerHeight = runtime.TextRtfConstruction(XsltConvert.ToString((((double)8) - XsltConvert.ToDouble(rowCount.Value)) * 22.7) + "pt", @"file:///c:/My_Projects_GIT/millecommons/Eu.Teltaza.MilleCommons.Utility/Sources/DEMAT_SELRIVO_to_PROMEMORIA.xsl");
+    XPathNavigator fillerHeight = runtime.TextRtfConstruction(XsltConvert.ToString((8 - XsltConvert.ToDouble(rowCount.Value)) * 22.7) + "pt", @"file:///c:/My_Projects_GIT/millecommons/Eu.Teltaza.MilleCommons.Utility/Sources/DEMAT_SELRIVO_to_PROMEMORIA.xsl");
     // Iterator structs are declared once and re-created through Create for each row, so no state
     // carries over from the previous row.
     ElementContentIterator groupIterator = default(ElementContentIterator);
@@ -141,14 +139,13 @@ public static partial class DEMAT_SELRIVO_to_PROMEMORIA
           }
         }
         XPathNavigator primaryLabel = runtime.EndRtfConstruction(out output);
-        XmlQueryRuntime noteRuntime = runtime;
         noteIterator.Create(rowIterator.Current, runtime.GetAtomizedName(31), runtime.GetAtomizedName(1));
         // noteCode is the text between the first "#" and the first "^" of the first child 31. If
         // "^" is absent, substring-before yields "", so the code is empty. If "#" is absent,
         // substring-after yields "" as well.
-        XPathNavigator noteCode = noteRuntime.TextRtfConstruction(XsltFunctions.SubstringAfter(XsltFunctions.SubstringBefore((!noteIterator.MoveNext() ? "" : noteIterator.Current.Value), @"^"), @"#"), @"file:///c:/My_Projects_GIT/millecommons/Eu.Teltaza.MilleCommons.Utility/Sources/DEMAT_SELRIVO_to_PROMEMORIA.xsl");
+        XPathNavigator noteCode = runtime.TextRtfConstruction(XsltFunctions.SubstringAfter(XsltFunctions.SubstringBefore((!noteIterator.MoveNext() ? "" : noteIterator.Current.Value), @"^"), @"#"), @"file:///c:/My_Projects_GIT/millecommons/Eu.Teltaza.MilleCommons.Utility/Sources/DEMAT_SELRIVO_to_PROMEMORIA.xsl");
         // The note suffix is only shown for non-F rows, at the end of the description. For F rows
-        // it is computed and passed to s and r but not written here.
+        // it is computed and passed to NoteBlock and ExemptionCell but not written here.
         XPathNavigator noteSuffix = runtime.TextRtfConstruction((string.Equals(noteCode.Value, "") ? @"" : " (" + noteCode.Value + ")"), @"file:///c:/My_Projects_GIT/millecommons/Eu.Teltaza.MilleCommons.Utility/Sources/DEMAT_SELRIVO_to_PROMEMORIA.xsl");
         // The namespace declarations carry over from the stylesheet's literal result elements.
         // Removing them changes the serialized output, not the layout.
@@ -344,9 +341,9 @@ public static partial class DEMAT_SELRIVO_to_PROMEMORIA
         }
         output.WriteEndElementUnchecked("fo", "inline", @"http://www.w3.org/1999/XSL/Format");
         output.WriteEndElementUnchecked("fo", "block", @"http://www.w3.org/1999/XSL/Format");
-        // s runs after the first block closes but before its table-cell does. Its output therefore
-        // lands inside the first cell.
-        s(runtime, rowIterator.Current, noteSuffix, noteCode, primaryLabel, secondaryLabel, fillerHeight, rowCount, hasPipe, esenzione, tipo_impegnativa, intestazionePrescrizione);
+        // NoteBlock runs after the first block closes but before its table-cell does. Its output
+        // therefore lands inside the first cell.
+        NoteBlock(runtime, rowIterator.Current, noteSuffix, noteCode, primaryLabel, secondaryLabel, fillerHeight, rowCount, hasPipe, esenzione, tipo_impegnativa, intestazionePrescrizione);
         // This closes the first table-cell. It is the untyped WriteEndElement because the cell was
         // opened with the checked WriteStartElement.
         output.WriteEndElement();
@@ -447,15 +444,15 @@ public static partial class DEMAT_SELRIVO_to_PROMEMORIA
         output.WriteEndElementUnchecked("fo", "inline", @"http://www.w3.org/1999/XSL/Format");
         output.WriteEndElementUnchecked("fo", "block", @"http://www.w3.org/1999/XSL/Format");
         output.WriteEndElementUnchecked("fo", "table-cell", @"http://www.w3.org/1999/XSL/Format");
-        // r runs after the second cell closes and before the row closes, so anything it emits is
-        // added as further content of this row.
-        r(runtime, rowIterator.Current, noteSuffix, noteCode, primaryLabel, secondaryLabel, fillerHeight, rowCount, hasPipe, esenzione, tipo_impegnativa, intestazionePrescrizione);
+        // ExemptionCell runs after the second cell closes and before the row closes, so anything it
+        // emits is added as further content of this row.
+        ExemptionCell(runtime, rowIterator.Current, noteSuffix, noteCode, primaryLabel, secondaryLabel, fillerHeight, rowCount, hasPipe, esenzione, tipo_impegnativa, intestazionePrescrizione);
         // This closes the table-row opened at the start of the iteration.
         output.WriteEndElement();
       }
     }
-    // q receives fillerHeight and rowCount after all rows are written, so any trailing filler it
-    // emits follows the last item row.
-    q(runtime, fillerHeight, rowCount, hasPipe, esenzione, tipo_impegnativa, intestazionePrescrizione);
+    // FillerRow receives fillerHeight and rowCount after all rows are written, so any trailing
+    // filler it emits follows the last item row.
+    FillerRow(runtime, fillerHeight, rowCount, hasPipe, esenzione, tipo_impegnativa, intestazionePrescrizione);
   }
 }
