@@ -39,7 +39,7 @@ namespace GarroRex
         private static readonly ILog Logger = log4net.LogManager.GetLogger(typeof(GarroRex));
 
         private static readonly string ID_CREDENZIALI = "SELRIVO";
-        private static readonly string ID_REGISTRY = "DOGE";
+        internal static readonly string ID_REGISTRY = "DOGE";
         private static readonly string PRESCRIPTION_ROOT_ELEMENT = "//InvioPrescrittoRichiesta";
         // Serializers built with a root attribute are not cached by the framework, so they are kept.
         private static XmlSerializer invioRicettaBiancaSerializer, annullaRicettaBiancaSerializer, visualizzaRicettaBiancaSerializer;
@@ -80,7 +80,7 @@ namespace GarroRex
             out string internalMessage, LogExFunction delegateLog = null, LogFileFunction delegateLogFile = null, 
             string serviceAudience = null)
         {
-            string rcontextSamlAssertion = string.Empty;
+            string patientId = string.Empty;
 
             Logger.Debug("CallPrescriptionService start");
 
@@ -88,13 +88,13 @@ namespace GarroRex
             InvioPrescrittoRicevuta invioPrescrittoRicevuta = null;
             InvioPrescrittoRichiesta invioPrescrittoRichiesta = null;
 
-            string cdtMessage = null;
+            string responseMessage = null;
 
             lockCredenziali = false;
             xmlInternalResponse = string.Empty;
             try
             {
-                invioPrescrittoRichiesta = _build_request(
+                invioPrescrittoRichiesta = BuildRequest(
                 xmlExternalPrescription,
                 _prescription_type,
                 responseMetadata,
@@ -117,8 +117,8 @@ namespace GarroRex
 
             ArsenalInvioPrescritto soapInviaPrescrittoService = new ArsenalInvioPrescritto(delegateLog, delegateLogFile);
 
-            string url_invia = (string)(ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate", "SELRIVO_url_invia_demat",
-                    codiceRegioneForLoadConfiguration));
+            string url_invia = (string)ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate", "SELRIVO_url_invia_demat",
+                    codiceRegioneForLoadConfiguration);
 
             // This is the built-in endpoint used when the region has no "SELRIVO_url_invia_demat"
             // setting.
@@ -127,9 +127,9 @@ namespace GarroRex
 
             soapInviaPrescrittoService.Url = url_invia;
             
-            var timeout = (string)(ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate",
+            var timeout = (string)ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate",
                 "SELRIVO_timeout_invia_demat",
-                codiceRegioneForLoadConfiguration));
+                codiceRegioneForLoadConfiguration);
 
             // The timeout is in milliseconds. A missing or non-numeric setting falls back to
             // 10000, which is 10 seconds.
@@ -138,10 +138,9 @@ namespace GarroRex
             try
             {
                 // The assertion is requested for the send URL, so it is bound to the endpoint it
-                // is spent on. patientId here is rcontextSamlAssertion, which is always empty in
-                // this method.
+                // is spent on. patientId is always empty in this method.
                 soapInviaPrescrittoService.Assertion = GetSamlAssertion_SELRIVO(url_invia, credentialsWithProxy, cfIntestatarioCredenzialiSAML, cfUtenteCorrente,
-                    cfTitolareAssistito, rcontextSamlAssertion,
+                    cfTitolareAssistito, patientId,
                     codiceRegioneForLoadConfiguration,
                     codiceAslForLoadConfiguration,
                     codiceOTP,
@@ -223,12 +222,12 @@ namespace GarroRex
             }
             try
             {
-                // cdtMessage is filled by the client call. The exception handler below uses it to
-                // tell a timeout from an unreachable server when the exception text matches no
+                // responseMessage is filled by the client call. The exception handler below uses it
+                // to tell a timeout from an unreachable server when the exception text matches no
                 // known pattern.
                 invioPrescrittoRicevuta = soapInviaPrescrittoService.invioPrescritto(
                     invioPrescrittoRichiesta, codiceRegioneForLoadConfiguration, codiceAslForLoadConfiguration, ID_CREDENZIALI,
-                    out cdtMessage);
+                    out responseMessage);
 
                 var cognomeMedicoDematStampaPrescrizione = string.Empty;
                 var nomeMedicoDematStampaPrescrizione = string.Empty;
@@ -248,33 +247,33 @@ namespace GarroRex
                     // "NOME_MEDICO=" prefixes stripped. "URL" is URL-decoded. "0197" and "0196"
                     // are stored for the saved response. Any other code is added to the text shown
                     // to the user, wrapped every 180 characters.
-                    foreach (var codesComunicazione in invioPrescrittoRicevuta.ElencoComunicazioni.Comunicazione)
+                    foreach (var comunicazione in invioPrescrittoRicevuta.ElencoComunicazioni.Comunicazione)
                     {
-                        switch (codesComunicazione.codice)
+                        switch (comunicazione.codice)
                         {
                             case "0100":
                                 continue;
                             case "0199":
-                                cognomeMedicoDematStampaPrescrizione = codesComunicazione.messaggio.Replace("COGNOME_MEDICO=", string.Empty);
+                                cognomeMedicoDematStampaPrescrizione = comunicazione.messaggio.Replace("COGNOME_MEDICO=", string.Empty);
                                 continue;
                             case "0198":
-                                nomeMedicoDematStampaPrescrizione = codesComunicazione.messaggio.Replace("NOME_MEDICO=", string.Empty);
+                                nomeMedicoDematStampaPrescrizione = comunicazione.messaggio.Replace("NOME_MEDICO=", string.Empty);
                                 continue;
                             case "URL":
-                                urlToCallBrowserDematSuccess = HttpUtility.UrlDecode(codesComunicazione.messaggio);
+                                urlToCallBrowserDematSuccess = HttpUtility.UrlDecode(comunicazione.messaggio);
                                 continue;
                             case "0197":
-                                motivoEsoneroComunicazioneDemat = codesComunicazione.messaggio;
+                                motivoEsoneroComunicazioneDemat = comunicazione.messaggio;
                                 continue;
                             case "0196":
-                                dematComunicationForMemo = codesComunicazione.messaggio;
+                                dematComunicationForMemo = comunicazione.messaggio;
                                 continue;
                             default:
                             {
                                 notifyMessageSuccess = notifyMessageSuccess
-                                                        + codesComunicazione.codice
+                                                        + comunicazione.codice
                                                         + Environment.NewLine
-                                                        + GenericUtils.InsertCRLFInString(codesComunicazione.messaggio, 180);
+                                                        + GenericUtils.InsertCRLFInString(comunicazione.messaggio, 180);
                                 continue;
                     }
                         }
@@ -311,7 +310,7 @@ namespace GarroRex
                             {
                                 // The transport message is appended in brackets to any earlier
                                 // received text, and the request actually sent is saved with it.
-                                responseMetadata.ReceivedResponseMessage = responseMetadata.ReceivedResponseMessage + "[" + cdtMessage + "]";
+                                responseMetadata.ReceivedResponseMessage = responseMetadata.ReceivedResponseMessage + "[" + responseMessage + "]";
                                 responseMetadata.SentRequestMessage = xmlExternalPrescription;
                             }
                             return ServerResponseStatusType.OK;
@@ -366,7 +365,7 @@ namespace GarroRex
                             dict);
                         if (responseMetadata != null)
                         {
-                            responseMetadata.ReceivedResponseMessage = responseMetadata.ReceivedResponseMessage + "[" + cdtMessage + "]";
+                            responseMetadata.ReceivedResponseMessage = responseMetadata.ReceivedResponseMessage + "[" + responseMessage + "]";
                             responseMetadata.SentRequestMessage = xmlExternalPrescription;
                         }
                         // If every error was filtered out, the result counts as a plain OK. Any
@@ -596,17 +595,17 @@ namespace GarroRex
                         // When nothing matched, the transport message decides. "timeout" gives
                         // DOGE_PROBLEM and "server" gives NOT_REACHABLE. This test is
                         // case-sensitive, unlike the ones above.
-                        if (!string.IsNullOrEmpty(cdtMessage))
+                        if (!string.IsNullOrEmpty(responseMessage))
                         {
-                            if (cdtMessage.Contains("timeout"))
+                            if (responseMessage.Contains("timeout"))
                             {
-                                internalMessage = cdtMessage;
+                                internalMessage = responseMessage;
                                 notifyMessage = SelrivoMessage.MSG_SERV_NON_RAGG_TIMEOUT;
                                 return ServerResponseStatusType.DOGE_PROBLEM;
                             }
-                            else if (cdtMessage.Contains("server"))
+                            else if (responseMessage.Contains("server"))
                             {
-                                internalMessage = cdtMessage;
+                                internalMessage = responseMessage;
                                 notifyMessage = SelrivoMessage.MSG_SERV_NON_RAGG;
                                 return ServerResponseStatusType.NOT_REACHABLE;
                             }
@@ -672,12 +671,12 @@ namespace GarroRex
             out string internalMessage,
             LogExFunction delegateLog = null, LogFileFunction delegateLogFile = null, string serviceAudience = null)
         {
-            var rcontextSamlAssertion = string.Empty;
+            var patientId = string.Empty;
 
             Logger.Debug("CallPrescriptionServiceNoSSN start");
             notifyMessage = string.Empty;
             internalMessage = string.Empty;
-            string cdtMessage = null;
+            string responseMessage = null;
             string assertion = string.Empty;
 
             lockCredenziali = false;
@@ -709,21 +708,21 @@ namespace GarroRex
             ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None;
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-            string url_invia = (string)(ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate", "SELRIVO_url_invio_demat_non_ssn",
-                    codiceRegioneForLoadConfiguration));
+            string url_invia = (string)ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate", "SELRIVO_url_invio_demat_non_ssn",
+                    codiceRegioneForLoadConfiguration);
             if (string.IsNullOrEmpty(url_invia))
                 url_invia = "https://sar.azero.selrivo.it/SARRicettaBianca/demInvioPrescritto";
 
-            var timeout = (string)(ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate",
+            var timeout = (string)ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate",
                 "SELRIVO_timeout_invia_demat_non_ssn",
-                codiceRegioneForLoadConfiguration));
+                codiceRegioneForLoadConfiguration);
             // This is in milliseconds and is passed straight to SendSoapMessage. It falls back to
             // 10000 when the setting is missing or not numeric.
             var prescriptionNonSsnTimeout = int.TryParse(timeout, out int timeoutinv) ? timeoutinv : 10000;
             try
             {
                 assertion = GetSamlAssertion_SELRIVO(url_invia, credentialsWithProxy, cfIntestatarioCredenzialiSAML, cfUtenteCorrente,
-                    cfTitolareAssistito, rcontextSamlAssertion,
+                    cfTitolareAssistito, patientId,
                     codiceRegioneForLoadConfiguration,
                     codiceAslForLoadConfiguration,
                     codiceOTP,
@@ -819,16 +818,16 @@ namespace GarroRex
                 InvioPrescrittoRicettaBiancaRicevuta invioPrescrittoRicettaBiancaRicevuta;
                 // The root element and namespace must match the receipt exactly, or Deserialize
                 // throws and the handler below reports the failure.
-                var requestRootAttr = new XmlRootAttribute();
-                requestRootAttr.ElementName = "InvioPrescrittoRicettaBiancaRicevuta";
-                requestRootAttr.Namespace = "http://invioprescrittoricettabiancaricevuta.xsd.dem.sanita.finanze.it";
-                requestRootAttr.IsNullable = true;
-                var requestSerializer = invioRicettaBiancaSerializer ??= new XmlSerializer(typeof(InvioPrescrittoRicettaBiancaRicevuta), requestRootAttr);
+                var receiptRootAttr = new XmlRootAttribute();
+                receiptRootAttr.ElementName = "InvioPrescrittoRicettaBiancaRicevuta";
+                receiptRootAttr.Namespace = "http://invioprescrittoricettabiancaricevuta.xsd.dem.sanita.finanze.it";
+                receiptRootAttr.IsNullable = true;
+                var receiptSerializer = invioRicettaBiancaSerializer ??= new XmlSerializer(typeof(InvioPrescrittoRicettaBiancaRicevuta), receiptRootAttr);
 
                 using (var sr = new StringReader(Tools.GetSoapBody(response)))
                 {
                     invioPrescrittoRicettaBiancaRicevuta =
-                        (InvioPrescrittoRicettaBiancaRicevuta)requestSerializer.Deserialize(sr);
+                        (InvioPrescrittoRicettaBiancaRicevuta)receiptSerializer.Deserialize(sr);
                 }
 
                 // The shared processor always runs first and sets every out value. The switch
@@ -925,8 +924,8 @@ namespace GarroRex
             {
                 Logger.Error("InvioPrescritto ex:" + ex.Message);
                 // invioPrescrittoRichiesta is assigned here, because a failed build rethrows
-                // before the send. cdtMessage is never filled in this method, so the fallback on
-                // it below does not apply.
+                // before the send. responseMessage is never filled in this method, so the fallback
+                // on it below does not apply.
                 SendToLog(TraceExtension.TraceExtension.XmlRequest, "SendLogger", ex, invioPrescrittoRichiesta.cfMedico, invioPrescrittoRichiesta.codRegione);
                 if (ex.Message != null)
                 {
@@ -977,17 +976,17 @@ namespace GarroRex
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(cdtMessage))
+                        if (!string.IsNullOrEmpty(responseMessage))
                         {
-                            if (cdtMessage.Contains("timeout"))
+                            if (responseMessage.Contains("timeout"))
                             {
-                                internalMessage = cdtMessage;
+                                internalMessage = responseMessage;
                                 notifyMessage = SelrivoMessage.MSG_SERV_NON_RAGG_TIMEOUT;
                                 return ServerResponseStatusType.DOGE_PROBLEM;
                             }
-                            else if (cdtMessage.Contains("server"))
+                            else if (responseMessage.Contains("server"))
                             {
-                                internalMessage = cdtMessage;
+                                internalMessage = responseMessage;
                                 notifyMessage = SelrivoMessage.MSG_SERV_NON_RAGG;
                                 return ServerResponseStatusType.NOT_REACHABLE;
                             }
@@ -1027,10 +1026,10 @@ namespace GarroRex
                     codiceRegioneForLoadConfiguration);
             if (!"solo_server".Equals(nossnCertType))
             {
-                var loadedConfig = global::DAO_BASE.SoapConfigurationManager.LoadConfigurationForGetCertificate(ID_REGISTRY, codiceRegioneForLoadConfiguration,
+                var configurazioneCustom = global::DAO_BASE.SoapConfigurationManager.LoadConfigurationForGetCertificate(ID_REGISTRY, codiceRegioneForLoadConfiguration,
                     codiceAslForLoadConfiguration,
                     null);
-                clientCertificate = global::DAO_BASE.SoapConfigurationManager.GetX509Certificate(ID_REGISTRY, "", null, loadedConfig);
+                clientCertificate = global::DAO_BASE.SoapConfigurationManager.GetX509Certificate(ID_REGISTRY, "", null, configurazioneCustom);
             }
 
             return clientCertificate;
@@ -1145,7 +1144,7 @@ namespace GarroRex
             out string internalMessage, LogExFunction delegateLog, LogFileFunction delegateLogFile = null,
             string serviceAudience = null)
         {
-            var rcontextSamlAssertion = string.Empty;
+            var patientId = string.Empty;
 
             Logger.Debug("CallCancellationService start");
 
@@ -1191,23 +1190,23 @@ namespace GarroRex
 
             ArsenalAnnullaPrescritto soapAnnullaPrescrittoService = new ArsenalAnnullaPrescritto(delegateLog, delegateLogFile);
             
-            string url_annulla = (string)(ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate", "SELRIVO_url_annulla_demat",
-                    codiceRegioneForLoadConfiguration));
+            string url_annulla = (string)ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate", "SELRIVO_url_annulla_demat",
+                    codiceRegioneForLoadConfiguration);
 
             if (string.IsNullOrEmpty(url_annulla))
                 url_annulla = "https://sar.regione.selrivo.it/asserzioni/demAnnullaPrescritto";
             soapAnnullaPrescrittoService.Url = url_annulla;
             
-            var timeout = (string)(ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate",
+            var timeout = (string)ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate",
                 "SELRIVO_timeout_annulla_demat",
-                codiceRegioneForLoadConfiguration));
+                codiceRegioneForLoadConfiguration);
 
             soapAnnullaPrescrittoService.Timeout = int.TryParse(timeout, out int annullaPrescrittoTimeout) ? annullaPrescrittoTimeout : 10000;
 
             try
             {
                 soapAnnullaPrescrittoService.Assertion = GetSamlAssertion_SELRIVO(url_annulla, credentialsWithProxy, cfIntestatarioCredenzialiSAML, cfUtenteCorrente,
-                    cfTitolareAssistito, rcontextSamlAssertion,
+                    cfTitolareAssistito, patientId,
                     codiceRegioneForLoadConfiguration,
                     codiceAslForLoadConfiguration,
                     codiceOTP,
@@ -1418,7 +1417,7 @@ namespace GarroRex
             out string internalMessage,
             LogExFunction delegateLog, LogFileFunction delegateLogFile = null, string serviceAudience = null)
         {
-            var rcontextSamlAssertion = string.Empty;
+            var patientId = string.Empty;
 
             var soapClient = new SoapBaseClient(delegateLog, delegateLogFile);
             string assertion;
@@ -1445,21 +1444,21 @@ namespace GarroRex
             ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None;
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-            string url_annulla = (string)(ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate", "SELRIVO_url_annulla_demat_non_ssn",
-                    codiceRegioneForLoadConfiguration));
+            string url_annulla = (string)ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate", "SELRIVO_url_annulla_demat_non_ssn",
+                    codiceRegioneForLoadConfiguration);
 
             if (string.IsNullOrEmpty(url_annulla))
                 url_annulla = "https://sar.azero.selrivo.it/SARRicettaBianca/demAnnullaPrescritto";
 
-            var timeout = (string)(ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate",
+            var timeout = (string)ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate",
                "SELRIVO_timeout_annulla_demat_non_ssn",
-               codiceRegioneForLoadConfiguration));
+               codiceRegioneForLoadConfiguration);
 
             var nossnCancellationTimeout = int.TryParse(timeout, out int annullaPrescrittoTimeout) ? annullaPrescrittoTimeout : 10000;
             try
             {
                 assertion = GetSamlAssertion_SELRIVO(url_annulla, credentialsWithProxy, cfIntestatarioCredenzialiSAML, cfUtenteCorrente,
-                    cfTitolareAssistito, rcontextSamlAssertion,
+                    cfTitolareAssistito, patientId,
                     codiceRegioneForLoadConfiguration,
                     codiceAslForLoadConfiguration,
                     codiceOTP,
@@ -1496,16 +1495,16 @@ namespace GarroRex
                        clientCertificate, serverCertificate, "DEMAT_INVIA");
 
                 AnnullaPrescrittoRicettaBiancaRicevuta annullaPrescrittoRicettaBiancaRicevuta;
-                var requestRootAttr = new XmlRootAttribute();
-                requestRootAttr.ElementName = "AnnullaPrescrittoRicettaBiancaRicevuta";
-                requestRootAttr.Namespace = "http://annullaprescrittoricettabiancaricevuta.xsd.dem.sanita.finanze.it";
-                requestRootAttr.IsNullable = true;
-                var requestSerializer = annullaRicettaBiancaSerializer ??= new XmlSerializer(typeof(AnnullaPrescrittoRicettaBiancaRicevuta), requestRootAttr);
+                var receiptRootAttr = new XmlRootAttribute();
+                receiptRootAttr.ElementName = "AnnullaPrescrittoRicettaBiancaRicevuta";
+                receiptRootAttr.Namespace = "http://annullaprescrittoricettabiancaricevuta.xsd.dem.sanita.finanze.it";
+                receiptRootAttr.IsNullable = true;
+                var receiptSerializer = annullaRicettaBiancaSerializer ??= new XmlSerializer(typeof(AnnullaPrescrittoRicettaBiancaRicevuta), receiptRootAttr);
 
                 using (var sr = new StringReader(Tools.GetSoapBody(response)))
                 {
                     annullaPrescrittoRicettaBiancaRicevuta =
-                        (AnnullaPrescrittoRicettaBiancaRicevuta)requestSerializer.Deserialize(sr);
+                        (AnnullaPrescrittoRicettaBiancaRicevuta)receiptSerializer.Deserialize(sr);
                 }
 
                 // Result codes are interpreted entirely by the shared processor. Unlike the send,
@@ -1600,7 +1599,7 @@ namespace GarroRex
            string urlVisualizzaDemat,
            LogExFunction delegateLog, LogFileFunction delegateLogFile = null, string serviceAudience = null)
         {
-            var rcontextSamlAssertion = string.Empty;
+            var patientId = string.Empty;
             string message = string.Empty;
             VisualizzaPrescrittoRichiesta visualizzaPrescrittoRichiesta = new VisualizzaPrescrittoRichiesta();
             RSACryptoServiceProvider publicKey =
@@ -1625,9 +1624,9 @@ namespace GarroRex
                 url = "https://sar.regione.selrivo.it/asserzioni/demVisualizzaPrescritto";
             soapVisualizzaPrescrittoService.Url = url;
             
-            var timeout = (string)(ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate",
+            var timeout = (string)ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate",
                "SELRIVO_timeout_visualizza_demat",
-               codiceRegioneForLoadConfiguration));
+               codiceRegioneForLoadConfiguration);
             
             soapVisualizzaPrescrittoService.Timeout = int.TryParse(timeout, out int visualizzaPrescrittoTimeout) ? visualizzaPrescrittoTimeout : 10000;
 
@@ -1642,7 +1641,7 @@ namespace GarroRex
                 }
                 soapVisualizzaPrescrittoService.Assertion = GetSamlAssertion_SELRIVO(url, credentialsWithProxy,
                     cfIntestatarioCredenzialiSAML, cfUtenteCorrente,
-                    cfTitolareAssistito, rcontextSamlAssertion,
+                    cfTitolareAssistito, patientId,
                     codiceRegioneForLoadConfiguration,
                     codiceAslForLoadConfiguration,
                     codiceOTP,
@@ -1902,8 +1901,8 @@ namespace GarroRex
             string urlVisualizzaDemat,
             LogExFunction delegateLog, LogFileFunction delegateLogFile = null, string serviceAudience = null)
         {
-            var rcontextSamlAssertion = string.Empty;
-            string serviceMessage = string.Empty;
+            var patientId = string.Empty;
+            string assertion = string.Empty;
             string message = string.Empty;
             var soapClient = new SoapBaseClient(delegateLog, delegateLogFile);
             X509Certificate2 sogeiCert = ManagerProxy.getInstance().CertManager.getResourceForAsl("SOGEI\\Selrivo_CF_Demat_No_SSN.cer", null, null);
@@ -1917,14 +1916,14 @@ namespace GarroRex
             ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None;
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-            string url = (string)(ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate", "SELRIVO_url_visua_demat_non_ssn",
-                   codiceRegioneForLoadConfiguration));
+            string url = (string)ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate", "SELRIVO_url_visua_demat_non_ssn",
+                   codiceRegioneForLoadConfiguration);
             if (string.IsNullOrEmpty(url))
                 url = "https://sar.azero.selrivo.it/SARRicettaBianca/demVisualizzaPrescritto";
 
-            var timeout = (string)(ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate",
+            var timeout = (string)ManagerProxy.getInstance().PropertiesManager.getResourceForRegion("mw_gate",
                "SELRIVO_timeout_visualizza_demat_non_ssn",
-               codiceRegioneForLoadConfiguration));
+               codiceRegioneForLoadConfiguration);
 
             var nossnVisualizzationTimeout = int.TryParse(timeout, out int visualizzaPrescrittoTimeout) ? visualizzaPrescrittoTimeout : 10000;
 
@@ -1937,11 +1936,11 @@ namespace GarroRex
 
                     DAO.Millewin.ManagerProxy.getInstance().DebugMessageManager.MsgDbg(msg, LogLevel.ERROR);
                 }
-                // The assertion text is kept in serviceMessage and becomes the authentication
-                // header. If it is empty, the envelope goes out without one.
-                serviceMessage = GetSamlAssertion_SELRIVO(url, credentialsWithProxy,
+                // The assertion text becomes the authentication header. If it is empty, the
+                // envelope goes out without one.
+                assertion = GetSamlAssertion_SELRIVO(url, credentialsWithProxy,
                     cfIntestatarioCredenzialiSAML, cfUtenteCorrente,
-                    cfTitolareAssistito, rcontextSamlAssertion,
+                    cfTitolareAssistito, patientId,
                     codiceRegioneForLoadConfiguration,
                     codiceAslForLoadConfiguration,
                     codiceOTP,
@@ -2004,7 +2003,7 @@ namespace GarroRex
                 var clientCertificate = GetClientCertificate(codiceRegioneForLoadConfiguration, codiceAslForLoadConfiguration);
                 var serverCertificate = GetServerCertificate(codiceRegioneForLoadConfiguration, codiceAslForLoadConfiguration);
                 var soapEnvelope =
-                        CreateNoSSNSoapMessage(visualizzaPrescrittoRichiesta, "http://visualizzaprescrittoricettabiancarichiesta.xsd.dem.sanita.finanze.it", serviceMessage,
+                        CreateNoSSNSoapMessage(visualizzaPrescrittoRichiesta, "http://visualizzaprescrittoricettabiancarichiesta.xsd.dem.sanita.finanze.it", assertion,
                         soapClient);
 
                 var response =
@@ -2014,16 +2013,16 @@ namespace GarroRex
                        clientCertificate, serverCertificate, "DEMAT_INVIA");
 
                 VisualizzaPrescrittoRicettaBiancaRicevuta visualizzaPrescrittoRicettaBiancaRicevuta;
-                var requestRootAttr = new XmlRootAttribute();
-                requestRootAttr.ElementName = "VisualizzaPrescrittoRicettaBiancaRicevuta";
-                requestRootAttr.Namespace = "http://visualizzaprescrittoricettabiancaricevuta.xsd.dem.sanita.finanze.it";
-                requestRootAttr.IsNullable = true;
-                var requestSerializer = visualizzaRicettaBiancaSerializer ??= new XmlSerializer(typeof(VisualizzaPrescrittoRicettaBiancaRicevuta), requestRootAttr);
+                var receiptRootAttr = new XmlRootAttribute();
+                receiptRootAttr.ElementName = "VisualizzaPrescrittoRicettaBiancaRicevuta";
+                receiptRootAttr.Namespace = "http://visualizzaprescrittoricettabiancaricevuta.xsd.dem.sanita.finanze.it";
+                receiptRootAttr.IsNullable = true;
+                var receiptSerializer = visualizzaRicettaBiancaSerializer ??= new XmlSerializer(typeof(VisualizzaPrescrittoRicettaBiancaRicevuta), receiptRootAttr);
 
                 using (var sr = new StringReader(Tools.GetSoapBody(response)))
                 {
                     visualizzaPrescrittoRicettaBiancaRicevuta =
-                        (VisualizzaPrescrittoRicettaBiancaRicevuta)requestSerializer.Deserialize(sr);
+                        (VisualizzaPrescrittoRicettaBiancaRicevuta)receiptSerializer.Deserialize(sr);
                 }
 
                 switch (visualizzaPrescrittoRicettaBiancaRicevuta.codEsitoVisualizzazione)
@@ -2233,7 +2232,7 @@ namespace GarroRex
 
         #region private methods
 
-        private static InvioPrescrittoRichiesta _build_request(
+        private static InvioPrescrittoRichiesta BuildRequest(
             string xmlExternalPrescription,
             SelrivoPrescriptionType _prescription_type,
             ResponseMetadata responseMetadata,
@@ -2576,7 +2575,7 @@ namespace GarroRex
                 invioPrescrittoRichiesta.dataScadTesseraSpecified = false;
             }
             //Aggiunto inserimento array di dettagli prescrizioni
-            XmlNodeList externalPrescDetNl = externalPresc.SelectSingleNode("//InvioPrescrittoRichiesta/ElencoDettagliPrescrizioni").ChildNodes;
+            XmlNodeList externalPrescDetNl = externalPresc.SelectSingleNode(PRESCRIPTION_ROOT_ELEMENT + "/ElencoDettagliPrescrizioni").ChildNodes;
             invioPrescrittoRichiesta.ElencoDettagliPrescrizioni =
                 new dettaglioPrescrizioneType[externalPrescDetNl.Count];
             for (int j = 0; j < externalPrescDetNl.Count; j++)
@@ -2631,22 +2630,22 @@ namespace GarroRex
                     {
                         var xmlRVE = innerNode["effectiveTimeRVE"];
 
-                        var TempisticaTipo = MilleUtils.GetCaseInsensitiveItemValue(xmlRVE, "TempisticaTipo");
+                        var tempisticaTipo = MilleUtils.GetCaseInsensitiveItemValue(xmlRVE, "TempisticaTipo");
 
-                        UnitType? TempisticaTipoEnum = null;
+                        UnitType? unit = null;
                         // Only "g", "m" and "h" map to a unit. Any other TempisticaTipo leaves the
                         // unit null, and both bounds then set unitSpecified to false, so no unit
                         // is serialized.
-                        switch (TempisticaTipo)
+                        switch (tempisticaTipo)
                         {
                             case "g":
-                                TempisticaTipoEnum = UnitType.g;
+                                unit = UnitType.g;
                                 break;
                             case "m":
-                                TempisticaTipoEnum = UnitType.m;
+                                unit = UnitType.m;
                                 break;
                             case "h":
-                                TempisticaTipoEnum = UnitType.h;
+                                unit = UnitType.h;
                                 break;
                         }
 
@@ -2659,10 +2658,10 @@ namespace GarroRex
                         if (!string.IsNullOrEmpty(rveLow))
                         {
                             effectivetimeRVEtypeLow = new effectivetimeRVEtypeLow();
-                            effectivetimeRVEtypeLow.value = MilleUtils.GetCaseInsensitiveItemValue(xmlRVE, "low");
-                            if (TempisticaTipoEnum.HasValue)
+                            effectivetimeRVEtypeLow.value = rveLow;
+                            if (unit.HasValue)
                             {
-                                effectivetimeRVEtypeLow.unit = TempisticaTipoEnum.Value;
+                                effectivetimeRVEtypeLow.unit = unit.Value;
                                 effectivetimeRVEtypeLow.unitSpecified = true;
                             }
                             else
@@ -2673,9 +2672,9 @@ namespace GarroRex
                         effectivetimeRVEtypeHigh effectivetimeRVEtypeHigh = new effectivetimeRVEtypeHigh();
                         effectivetimeRVEtypeHigh.value = MilleUtils.GetCaseInsensitiveItemValue(xmlRVE, "high");
 
-                        if (TempisticaTipoEnum.HasValue)
+                        if (unit.HasValue)
                         {
-                            effectivetimeRVEtypeHigh.unit = TempisticaTipoEnum.Value;
+                            effectivetimeRVEtypeHigh.unit = unit.Value;
                             effectivetimeRVEtypeHigh.unitSpecified = true;
                         }
                         else
@@ -2692,26 +2691,26 @@ namespace GarroRex
                     // Coded notes are read only from an element named exactly "codes". Each child
                     // becomes one CD1. The code array is assigned only when at least one child was
                     // read, so an empty "codes" element leaves it unset.
-                    XmlNode effectiveTimeNote = innerNode["codes"];
-                    if (effectiveTimeNote != null && effectiveTimeNote.HasChildNodes)
+                    XmlNode codesNode = innerNode["codes"];
+                    if (codesNode != null && codesNode.HasChildNodes)
                     {
                         List<CD1> lstCD = new List<CD1>();
-                        XmlNodeList netTimeNoteChildNodes = effectiveTimeNote.ChildNodes;
-                        for (int e = 0; e < netTimeNoteChildNodes.Count; e++)
+                        XmlNodeList codeNodes = codesNode.ChildNodes;
+                        for (int e = 0; e < codeNodes.Count; e++)
                         {
-                            XmlNode innerNode1 = netTimeNoteChildNodes[e];
+                            XmlNode codeNode = codeNodes[e];
                             CD1 cd1 = new CD1();
 
-                            cd1.code = MilleUtils.GetCaseInsensitiveItemValue(innerNode1, "code");
-                            cd1.codeSystem = MilleUtils.GetCaseInsensitiveItemValue(innerNode1, "codeSystem");
-                            cd1.codeSystemName = MilleUtils.GetCaseInsensitiveItemValue(innerNode1, "codeSystemName");
-                            var displayName = MilleUtils.GetCaseInsensitiveItemValue(innerNode1, "displayName");
+                            cd1.code = MilleUtils.GetCaseInsensitiveItemValue(codeNode, "code");
+                            cd1.codeSystem = MilleUtils.GetCaseInsensitiveItemValue(codeNode, "codeSystem");
+                            cd1.codeSystemName = MilleUtils.GetCaseInsensitiveItemValue(codeNode, "codeSystemName");
+                            var displayName = MilleUtils.GetCaseInsensitiveItemValue(codeNode, "displayName");
                             if (!string.IsNullOrEmpty(displayName))
                             {
                                 cd1.displayName = displayName;
                             }
 
-                            if (!string.IsNullOrEmpty(caseInsensitiveItemValue = MilleUtils.GetCaseInsensitiveItemValue(innerNode1, "codeSystemVersion")))
+                            if (!string.IsNullOrEmpty(caseInsensitiveItemValue = MilleUtils.GetCaseInsensitiveItemValue(codeNode, "codeSystemVersion")))
                             {
                                 cd1.codeSystemVersion = caseInsensitiveItemValue;
                             }
