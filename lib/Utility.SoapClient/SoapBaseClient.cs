@@ -34,7 +34,7 @@ namespace Utility.SoapClient
     /// </summary>
     public class SoapBaseClient
     {
-        private const string WSSE_NAMESPACE = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd";
+        protected const string WSSE_NAMESPACE = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd";
 
         protected LogHelper LogHelper { get; }
 

@@ -37,9 +37,9 @@ namespace GarroRex {
 
             // The certificate configuration is chosen per region and local health unit, so it is
             // loaded on every call rather than cached.
-            bool configurazioneCustom = SoapConfigurationManager.LoadConfigurationForGetCertificate("DOGE", codiceRegioneForLoadConfiguration, codiceAslForLoadConfiguration, LogHelper?.DelegateLogFunction);
+            bool configurazioneCustom = SoapConfigurationManager.LoadConfigurationForGetCertificate(GarroRex.ID_REGISTRY, codiceRegioneForLoadConfiguration, codiceAslForLoadConfiguration, LogHelper?.DelegateLogFunction);
             var x509Certificate =
-                SoapConfigurationManager.GetX509Certificate("DOGE", "", LogHelper?.DelegateLogFunction, configurazioneCustom);
+                SoapConfigurationManager.GetX509Certificate(GarroRex.ID_REGISTRY, "", LogHelper?.DelegateLogFunction, configurazioneCustom);
 
             //eseguo il consume sincrono del servizio per ottenere la risposta
             response = SendSoapMessage(soapMessage, "http://annullaprescritto.wsdl.dem.sanita.finanze.it/AnnullaPrescritto", Url, SoapVersion.Soap11,
@@ -65,13 +65,13 @@ namespace GarroRex {
             var nsmgr = new XmlNamespaceManager(xmlDocument.NameTable);
             nsmgr.AddNamespace("S", "http://schemas.xmlsoap.org/soap/envelope/");
             nsmgr.AddNamespace("ns3", "http://annullaprescrittoricevuta.xsd.dem.sanita.finanze.it");
-            const string SEARCH_XML_NODE1 = "//S:Envelope/S:Body/ns3:AnnullaPrescrittoRicevuta";
+            const string SEARCH_XML_NODE = "//S:Envelope/S:Body/ns3:AnnullaPrescrittoRicevuta";
 
             // A null result here means the receipt element was not found under this exact
             // namespace, and OuterXml then throws.
-            var node1 = xmlDocument.SelectSingleNode(SEARCH_XML_NODE1, nsmgr);
+            var receiptNode = xmlDocument.SelectSingleNode(SEARCH_XML_NODE, nsmgr);
             var xmlSerializer = new XmlSerializer(typeof (AnnullaPrescrittoRicevuta));
-            return (AnnullaPrescrittoRicevuta)xmlSerializer.Deserialize(new StringReader(node1.OuterXml));
+            return (AnnullaPrescrittoRicevuta)xmlSerializer.Deserialize(new StringReader(receiptNode.OuterXml));
         }
 
         private string CreateSoapMessageAnnullaPrescritto(AnnullaPrescrittoRichiesta prescritto) {
@@ -83,7 +83,7 @@ namespace GarroRex {
             if (!string.IsNullOrEmpty(Assertion))
             {
                 builder.Append("<soap:Header>");
-                builder.Append("<wsse:Security xmlns:wsse=\"http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd\">");
+                builder.Append("<wsse:Security xmlns:wsse=\"" + WSSE_NAMESPACE + "\">");
                 // The assertion is written in as raw text, so it must already be well-formed XML.
                 builder.Append(Assertion);
                 builder.Append("</wsse:Security>");
@@ -97,8 +97,7 @@ namespace GarroRex {
             var xmlWriterSettings = new XmlWriterSettings {OmitXmlDeclaration = true};
             var xmlWriter = XmlWriter.Create(stringWriter, xmlWriterSettings);
             serializer.Serialize(xmlWriter, prescritto);
-            var serializedPrescritto = stringWriter.ToString();
-            builder.Append(serializedPrescritto);
+            builder.Append(stringWriter.ToString());
             builder.Append("</soap:Body>");
             builder.Append("</soap:Envelope>");
             return builder.ToString();

@@ -41,15 +41,15 @@ namespace GarroRex
             {
                 // A forced request file, if present, is sent as-is instead of a serialized
                 // envelope. Assertion is not applied to it.
-                var fileAlreadyCreated = DAO.Millewin.ManagerProxy.getInstance().DebugMessageManager.GetForcedExchangeFile(projectIdForForcedResponse, "InvioPrescritto", false);
+                var forcedRequest = DAO.Millewin.ManagerProxy.getInstance().DebugMessageManager.GetForcedExchangeFile(projectIdForForcedResponse, "InvioPrescritto", false);
 
-                string soapMessage = string.IsNullOrEmpty(fileAlreadyCreated) ?
+                string soapMessage = string.IsNullOrEmpty(forcedRequest) ?
                                             CreateSoapMessageInvioPrescritto(prescritto)
                                     :
-                                            fileAlreadyCreated;
+                                            forcedRequest;
 
-                bool configurazioneCustom = SoapConfigurationManager.LoadConfigurationForGetCertificate("DOGE", codiceRegioneForLoadConfiguration, codiceAslForLoadConfiguration, LogHelper?.DelegateLogFunction);
-                var x509Certificate = SoapConfigurationManager.GetX509Certificate("DOGE", "", LogHelper?.DelegateLogFunction, configurazioneCustom);
+                bool configurazioneCustom = SoapConfigurationManager.LoadConfigurationForGetCertificate(GarroRex.ID_REGISTRY, codiceRegioneForLoadConfiguration, codiceAslForLoadConfiguration, LogHelper?.DelegateLogFunction);
+                var x509Certificate = SoapConfigurationManager.GetX509Certificate(GarroRex.ID_REGISTRY, "", LogHelper?.DelegateLogFunction, configurazioneCustom);
 
                 // For this dispReg value, Timeout is raised to 120000 ms. The field keeps this
                 // value on later calls through the same instance.
@@ -78,7 +78,7 @@ namespace GarroRex
                 if (responseMessage.Contains("\0"))
                 {
                     Logger.Info("eseguo il replace ");
-                    responseMessageNormalized = responseMessage.Replace((char)00000, ' ');
+                    responseMessageNormalized = responseMessage.Replace('\0', ' ');
                 }
                 else
                 {
@@ -100,10 +100,10 @@ namespace GarroRex
         {
             // Matching on local-name ignores whatever prefix or envelope the response uses. The
             // namespace is instead given to the serializer.
-            const string SEARCH_XML_NODE1 = "//*[local-name()='InvioPrescrittoRicevuta']";
-            var node1 = xmlDocument.DocumentElement.SelectSingleNode(SEARCH_XML_NODE1);
+            const string SEARCH_XML_NODE = "//*[local-name()='InvioPrescrittoRicevuta']";
+            var receiptNode = xmlDocument.DocumentElement.SelectSingleNode(SEARCH_XML_NODE);
             var xmlSerializer = new XmlSerializer(typeof(InvioPrescrittoRicevuta), "http://invioprescrittoricevuta.xsd.dem.sanita.finanze.it");
-            return (InvioPrescrittoRicevuta)xmlSerializer.Deserialize(new StringReader(node1.OuterXml));
+            return (InvioPrescrittoRicevuta)xmlSerializer.Deserialize(new StringReader(receiptNode.OuterXml));
         }
 
         public string CreateSoapMessageInvioPrescritto(InvioPrescrittoRichiesta prescritto)

@@ -32,9 +32,9 @@ namespace GarroRex {
 
             string soapMessage = CreateSoapMessageVisualizzaPrescritto(prescritto);
 
-            bool configurazioneCustom = SoapConfigurationManager.LoadConfigurationForGetCertificate("DOGE", codiceRegioneForLoadConfiguration, codiceAslForLoadConfiguration, LogHelper?.DelegateLogFunction);
+            bool configurazioneCustom = SoapConfigurationManager.LoadConfigurationForGetCertificate(GarroRex.ID_REGISTRY, codiceRegioneForLoadConfiguration, codiceAslForLoadConfiguration, LogHelper?.DelegateLogFunction);
             var x509Certificate =
-                SoapConfigurationManager.GetX509Certificate("DOGE", "", LogHelper?.DelegateLogFunction, configurazioneCustom);
+                SoapConfigurationManager.GetX509Certificate(GarroRex.ID_REGISTRY, "", LogHelper?.DelegateLogFunction, configurazioneCustom);
 
             //eseguo il consume sincrono del servizio per ottenere la risposta
             response = SendSoapMessage(soapMessage, "http://visualizzaprescritto.wsdl.dem.sanita.finanze.it/VisualizzaPrescritto", Url, SoapVersion.Soap11,
@@ -51,7 +51,7 @@ namespace GarroRex {
                 xmlDocument.LoadXml(response);
                 // Faults are raised before parsing, since a fault body lacks the receipt node.
                 ThrowSoapFaultException(xmlDocument, LogHelper?.DelegateLogFunction);
-                return ParseVisuaPrescrittoResponse(xmlDocument);
+                return ParseVisualizzaPrescrittoResponse(xmlDocument);
             } catch (Exception e) {
                 Logger.Error(e);
                 // The stack trace is reset by "throw e", so the logged error is the only trace of
@@ -69,7 +69,7 @@ namespace GarroRex {
         if (!string.IsNullOrEmpty(Assertion))
         {
             builder.Append("<soap:Header>");
-            builder.Append("<wsse:Security xmlns:wsse=\"http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd\">");
+            builder.Append("<wsse:Security xmlns:wsse=\"" + WSSE_NAMESPACE + "\">");
             builder.Append(Assertion);
             builder.Append("</wsse:Security>");
             builder.Append("</soap:Header>");
@@ -82,8 +82,7 @@ namespace GarroRex {
         var xmlWriterSettings = new XmlWriterSettings {OmitXmlDeclaration = true};
         var xmlWriter = XmlWriter.Create(stringWriter, xmlWriterSettings);
         serializer.Serialize(xmlWriter, prescritto);
-        var serializedPrescritto = stringWriter.ToString();
-        builder.Append(serializedPrescritto);
+        builder.Append(stringWriter.ToString());
         builder.Append("</soap:Body>");
         builder.Append("</soap:Envelope>");
 
@@ -91,18 +90,18 @@ namespace GarroRex {
 
     }
 
-    private VisualizzaPrescrittoRicevuta ParseVisuaPrescrittoResponse(XmlDocument xmlDocument) {
+    private VisualizzaPrescrittoRicevuta ParseVisualizzaPrescrittoResponse(XmlDocument xmlDocument) {
             var nsmgr = new XmlNamespaceManager(xmlDocument.NameTable);
             nsmgr.AddNamespace("S", "http://schemas.xmlsoap.org/soap/envelope/");
             nsmgr.AddNamespace("ns3", "http://visualizzaprescrittoricevuta.xsd.dem.sanita.finanze.it");
             // The path expects the standard SOAP 1.1 envelope namespace. Any other namespace gives
             // a null node and an exception on OuterXml.
-            const string SEARCH_XML_NODE1 = "//S:Envelope/S:Body/ns3:VisualizzaPrescrittoRicevuta";
+            const string SEARCH_XML_NODE = "//S:Envelope/S:Body/ns3:VisualizzaPrescrittoRicevuta";
 
-            var node1 = xmlDocument.SelectSingleNode(SEARCH_XML_NODE1, nsmgr);
+            var receiptNode = xmlDocument.SelectSingleNode(SEARCH_XML_NODE, nsmgr);
             var xmlSerializer = new XmlSerializer(typeof (VisualizzaPrescrittoRicevuta));
 
-            return (VisualizzaPrescrittoRicevuta) xmlSerializer.Deserialize(new StringReader(node1.OuterXml));
+            return (VisualizzaPrescrittoRicevuta) xmlSerializer.Deserialize(new StringReader(receiptNode.OuterXml));
         }
     }
 }
